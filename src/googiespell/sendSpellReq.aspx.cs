@@ -22,7 +22,7 @@ namespace SpellCheck.googiespell
 			string sURL;
 			// A missing lang parameter becomes an empty value, and escaping keeps it from adding
 			// extra query parameters.
-			sURL = "https://www.google.com/tbproxy/spell?lang=" + Uri.EscapeDataString( Request.QueryString["lang"] ?? String.Empty );
+			sURL = System.Web.Configuration.WebConfigurationManager.AppSettings["SpellServiceUrl"] + Uri.EscapeDataString( Request.QueryString["lang"] ?? String.Empty );
 
 			System.IO.Stream objInputStream = Request.InputStream;
 			// The posted body is read as UTF-8 so it re-encodes to the same bytes below.

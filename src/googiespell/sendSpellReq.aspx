@@ -1,0 +1,2 @@
+<%@ Page Language="C#" Inherits="SpellCheck.googiespell.sendSpellReq" ValidateRequest="false" %>
+<form id="form1" runat="server"></form>
