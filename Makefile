@@ -1,4 +1,3 @@
-# `make run` serves the site at http://127.0.0.1:8080/
 src/bin/SpellCheck.dll: $(wildcard src/*.cs src/googiespell/*.cs)
 	mkdir -p src/bin
 	mcs -target:library -r:System.Web -out:$@ $^

@@ -2,7 +2,6 @@
 # Run as: python3 stubs/spell_service.py PORT
 import subprocess, sys, urllib.parse, xml.etree.ElementTree as ET
 from http.server import BaseHTTPRequestHandler, HTTPServer
-from xml.sax.saxutils import escape
 
 class Handler(BaseHTTPRequestHandler):
 	def do_POST(self):
@@ -15,7 +14,7 @@ class Handler(BaseHTTPRequestHandler):
 			if line.startswith(('&', '#')):
 				head, _, suggestions = line.partition(': ')
 				head = head.split()
-				words += '<c o="%d" l="%d" s="0">%s</c>' % (int(head[-1]) - 1, len(head[1]), escape(suggestions.replace(', ', '\t')))
+				words += '<c o="%d" l="%d" s="0">%s</c>' % (int(head[-1]) - 1, len(head[1]), suggestions.replace(', ', '\t'))
 		self.send_response(200)
 		self.end_headers()
 		self.wfile.write(('<?xml version="1.0" encoding="UTF-8"?><spellresult error="%d" clipped="0" charschecked="%d">%s</spellresult>'

@@ -13,7 +13,7 @@ check() {
 		passed=$((passed + 1))
 	else
 		failed=$((failed + 1))
-		echo "FAIL: no $2 in: $1"
+		echo "FAIL: no $2"
 	fi
 }
 
@@ -26,6 +26,7 @@ check "$(post 'Ths is a tst' '?lang=en')" '<c o="0" l="3" s="0">Th.*<c o="9" l="
 check "$(post 'naïve speling' '?lang=en')" '<c o="6" l="7" s="0">'
 check "$(post 'Ths')" '<c o="0" l="3" s="0">'
 check "$(post 'Ths' '?lang=en%26lang=en')" 'error="1"'
+check "$(curl -s http://127.0.0.1:8080/Default.aspx)" 'sendSpellReq.aspx?lang=en'
 
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]
