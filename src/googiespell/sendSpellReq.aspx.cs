@@ -12,7 +12,7 @@ namespace SpellCheck.googiespell
 
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
-			// Sends the spell check request to Google Spell Check API
+			// Sends the spell check request to the spell service set in web.config
 
 			Response.Buffer = true;
 			Response.Expires = -1;
